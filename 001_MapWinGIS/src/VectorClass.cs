@@ -14,6 +14,39 @@ namespace MapWinGIS
     [ClassInterface(ClassInterfaceType.None)]
     public class VectorClass : IVector, Vector
     {
+        [DispId(1)]
+        public virtual extern double X
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [DispId(1)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [DispId(1)]
+            set;
+        }
+
+        [DispId(2)]
+        public virtual extern double Y
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [DispId(2)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [DispId(2)]
+            set;
+        }
+
+        [DispId(3)]
+        public virtual extern double Z
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [DispId(3)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [DispId(3)]
+            set;
+        }
+
         /// <summary>
         /// Normalize changes this vector in place and returns nothing, so the native object is
         /// updated.

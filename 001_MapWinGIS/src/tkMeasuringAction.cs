@@ -1,0 +1,9 @@
+namespace MapWinGIS
+{
+    /// <summary>
+    /// Passed through the events unchanged; the code names none of its values.
+    /// </summary>
+    public enum tkMeasuringAction
+    {
+    }
+}
