@@ -6,16 +6,13 @@ namespace AxMapWinGIS {
     /// </summary>
     public class AxMap : System.Windows.Forms.AxHost {
 
-        private AxMapEventMulticaster eventMulticaster;
-
         private System.Windows.Forms.AxHost.ConnectionPointCookie cookie;
 
         public AxMap() : base("431DAD04-DFFA-46DB-AD5A-81F6F8B3E6A9") {
         }
 
         protected override void CreateSink() {
-            this.eventMulticaster = new AxMapEventMulticaster(this);
-            this.cookie = new System.Windows.Forms.AxHost.ConnectionPointCookie(this.GetOcx(), this.eventMulticaster, typeof(MapWinGIS._DMapEvents));
+            this.cookie = new System.Windows.Forms.AxHost.ConnectionPointCookie(this.GetOcx(), new AxMapEventMulticaster(this), typeof(MapWinGIS._DMapEvents));
         }
 
         protected override void DetachSink() {
