@@ -47,14 +47,15 @@ static HRESULT QueryInterface(Object *self, const GUID *iid, void **out)
 
 static uint32_t AddRef(Object *self) { return ++self->refs; }
 
-static void WmsLayer_Free(Object *self);
+struct WmsLayer;
+static HRESULT Close(struct WmsLayer *self);
 
 static uint32_t Release(Object *self)
 {
     long refs = --self->refs;
     if (refs == 0) {
         if (self->iid == &IID_IWmsLayer)
-            WmsLayer_Free(self);
+            Close((struct WmsLayer *)self);
         free(self);
     }
     return refs;
@@ -144,7 +145,7 @@ static const char *const Keys[KEYS] = {"Name", "Url", "Layers", "Format", "Epsg"
 
 /* A value is a UTF-16 text of len characters; a key that is not set has none. */
 typedef struct { WCHAR *text; size_t len; } Value;
-typedef struct { Object base; Value values[KEYS]; } WmsLayer;
+typedef struct WmsLayer { Object base; Value values[KEYS]; } WmsLayer;
 
 static void Values_Free(Value *values)
 {
@@ -153,8 +154,6 @@ static void Values_Free(Value *values)
         values[k] = (Value){NULL, 0};
     }
 }
-
-static void WmsLayer_Free(Object *self) { Values_Free(((WmsLayer *)self)->values); }
 
 static HRESULT Close(WmsLayer *self)
 {
