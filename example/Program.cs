@@ -26,13 +26,13 @@ public static class Program
         map.ChooseLayer += (sender, e) => e.layerHandle = 2;
 
         // The control's side: it calls the sink that AxMap connects to it.
-        var control = new AxMapEventMulticaster(map);
-        control.MouseDown(1, 0, 120, 45);
+        var sink = new AxMapEventMulticaster(map);
+        sink.MouseDown(1, 0, 120, 45);
         var cancel = tkMwBoolean.False;
-        control.BeforeShapeEdit(2, 0, ref cancel);
+        sink.BeforeShapeEdit(2, 0, ref cancel);
         Console.WriteLine($"BeforeShapeEdit of shape 0: cancel = {cancel}");
         int layerHandle = 0;
-        control.ChooseLayer(10.5, 20.25, ref layerHandle);
+        sink.ChooseLayer(10.5, 20.25, ref layerHandle);
         Console.WriteLine($"ChooseLayer: layer {layerHandle}");
     }
 }

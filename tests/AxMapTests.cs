@@ -6,11 +6,11 @@ public class AxMapTests
 {
     private readonly AxMap map = new AxMap();
 
-    private readonly AxMapEventMulticaster control;
+    private readonly AxMapEventMulticaster sink;
 
     public AxMapTests()
     {
-        control = new AxMapEventMulticaster(map);
+        sink = new AxMapEventMulticaster(map);
     }
 
     [Fact]
@@ -20,7 +20,7 @@ public class AxMapTests
         _DMapEvents_ShapeIdentifiedEvent got = null;
         map.ShapeIdentified += (s, e) => { sender = s; got = e; };
 
-        control.ShapeIdentified(4, 17, 1.5, -2.5);
+        sink.ShapeIdentified(4, 17, 1.5, -2.5);
 
         Assert.Same(map, sender);
         Assert.Equal(new object[] { 4, 17, 1.5, -2.5 }, new object[] { got.layerHandle, got.shapeIndex, got.pointX, got.pointY });
@@ -39,17 +39,17 @@ public class AxMapTests
         map.ProjectionMismatch += (s, e) => { e.cancelAdding = tkMwBoolean.True; e.reproject = tkMwBoolean.False; };
 
         var flags = new tkMwBoolean[6];
-        control.BeforeDrawing(0, 0, 10, 0, 10, ref flags[0]);
-        control.AfterDrawing(0, 0, 10, 0, 10, ref flags[1]);
-        control.BeforeShapeEdit(1, 2, ref flags[2]);
-        control.ValidateShape(1, null, ref flags[3]);
-        control.BeforeDeleteShape(default(tkDeleteTarget), ref flags[4]);
-        control.LayerProjectionIsEmpty(1, ref flags[5]);
+        sink.BeforeDrawing(0, 0, 10, 0, 10, ref flags[0]);
+        sink.AfterDrawing(0, 0, 10, 0, 10, ref flags[1]);
+        sink.BeforeShapeEdit(1, 2, ref flags[2]);
+        sink.ValidateShape(1, null, ref flags[3]);
+        sink.BeforeDeleteShape(default(tkDeleteTarget), ref flags[4]);
+        sink.LayerProjectionIsEmpty(1, ref flags[5]);
         int layerHandle = 3;
-        control.ChooseLayer(1, 2, ref layerHandle);
+        sink.ChooseLayer(1, 2, ref layerHandle);
         var cancelAdding = tkMwBoolean.False;
         var reproject = tkMwBoolean.True;
-        control.ProjectionMismatch(1, ref cancelAdding, ref reproject);
+        sink.ProjectionMismatch(1, ref cancelAdding, ref reproject);
 
         Assert.All(flags, flag => Assert.Equal(tkMwBoolean.True, flag));
         Assert.Equal(7, layerHandle);
@@ -60,11 +60,11 @@ public class AxMapTests
     public void WithNoHandlerTheIncomingValueComesBack()
     {
         var handled = tkMwBoolean.True;
-        control.AfterDrawing(0, 0, 10, 0, 10, ref handled);
+        sink.AfterDrawing(0, 0, 10, 0, 10, ref handled);
         var cancel = tkMwBoolean.True;
-        control.BeforeDeleteShape(default(tkDeleteTarget), ref cancel);
+        sink.BeforeDeleteShape(default(tkDeleteTarget), ref cancel);
         int layerHandle = 3;
-        control.ChooseLayer(1, 2, ref layerHandle);
+        sink.ChooseLayer(1, 2, ref layerHandle);
 
         Assert.Equal(tkMwBoolean.True, handled);
         Assert.Equal(tkMwBoolean.True, cancel);
